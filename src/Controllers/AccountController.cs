@@ -1,0 +1,119 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using System.Net.Mail;
+using System.Net;
+using DorveLor.Models;
+
+namespace DorveLor.Controllers
+{
+    public class AccountController : Controller
+    {
+        Database1Entities3 db = new Database1Entities3();
+
+        [HttpGet]
+        public ActionResult Login()
+        {
+            return View();
+        }
+        public ActionResult Signup()
+        {
+            return View();
+        }
+        [HttpPost]
+        public ActionResult Change(Customer c)
+        {
+            AccountV A = new AccountV();
+            Customer C = A.ChangeCustomer(c);
+            if (C.Email != null)
+            {
+                string return_ing_value = "You have requested for your Email to change password : " + C.Password;
+                MailMessage MY_MAIL_OBJECT = new MailMessage();
+
+                MY_MAIL_OBJECT.Subject = "Password of Your Account";
+                MY_MAIL_OBJECT.From = new MailAddress("noreply@carsales.example");
+                MY_MAIL_OBJECT.To.Add(new MailAddress(C.Email));
+                MY_MAIL_OBJECT.Body = return_ing_value;
+                MY_MAIL_OBJECT.IsBodyHtml = true;
+                SmtpClient objsmptp = new SmtpClient("smtp.gmail.com", 587);
+                objsmptp.EnableSsl = true;
+                NetworkCredential CRED = new NetworkCredential("noreply@carsales.example", "YOUR_SMTP_PASSWORD");
+                objsmptp.Credentials = CRED;
+
+                try
+                {
+                    objsmptp.Send(MY_MAIL_OBJECT);
+                }
+                catch (Exception)
+                {
+                }
+                return RedirectToAction("Login");
+            }
+            return View();
+        } 
+        [HttpPost]
+        public ActionResult Signin(Admin u,Customer c)
+        {
+            AccountV A = new AccountV();
+            bool admin = A.validateAdmin(u);
+            bool Customer = A.validateCustomer(c);
+
+            if (admin == true)
+            
+            {
+                Session["AID"] = u.Id;
+                return RedirectToAction("AdminView", "Admin");
+            }
+            if (Customer == true)
+            {
+                Session["UID"] = c.Id;
+                return RedirectToAction("Index", "Home");
+            }
+            return RedirectToAction("Login");
+        }
+
+        public JsonResult CheckEmail()
+        {
+            AccountV x3 = new AccountV();
+            string Email = Request["Email"];
+            if (x3.CheckEmail(Email))
+                return Json(true, JsonRequestBehavior.AllowGet);
+            else
+                return Json(false, JsonRequestBehavior.AllowGet);
+        }
+        [HttpPost]
+        public ActionResult Signup(Customer c)
+        {
+            if (ModelState.IsValid)
+            {
+                db.Customers.Add(c);
+                db.SaveChanges();
+                return RedirectToAction("Index", "Home");
+            }
+            return View(c);
+        }
+        [HttpPost]
+        public ActionResult Forgetpass()
+        {
+            return View();
+        }
+         [HttpPost]
+        public ActionResult Save()
+        {
+            return View();
+        }
+
+        public ActionResult Car()
+        {
+            return View();
+        }
+        public ActionResult Bike()
+        {
+            return View();
+        }
+        public ActionResult Others()
+        {
+            return View();
+        }
+    }
+}

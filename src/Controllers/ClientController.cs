@@ -1,0 +1,33 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+using DorveLor.Models;
+
+namespace DorveLor.Controllers
+{
+    public class ClientController : Controller
+    {
+        
+        public ActionResult Gallary()
+        {
+            return View();
+        }
+        public ActionResult PostAdd()
+        {
+            if (Session["UID"] == null)
+            {
+                return RedirectToAction("Login", "Account");
+            }
+            return View();
+        } 
+        [HttpPost]
+        public ActionResult Postsubmits(Posts add)
+        {
+            AccountV A = new AccountV();
+            A.Addcar(add);
+            return RedirectToAction("Index", "Home");
+        }
+
+
+    }
+}
