@@ -1,0 +1,1 @@
+<%@ Application Inherits="DorveLor.MvcApplication" Language="C#" %>

@@ -1,0 +1,9 @@
+namespace DorveLor.Models
+{
+    public class Admin
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Password { get; set; }
+    }
+}
