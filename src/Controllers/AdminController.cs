@@ -50,6 +50,7 @@ namespace DorveLor.Controllers
             Customer c1 = A.deletecustomer(c);
             if (c1 != null)
             {
+                db.Customers.Attach(c1);
                 db.Customers.Remove(c1);
                 db.SaveChanges();
             }

@@ -58,7 +58,7 @@ namespace DorveLor.Models
         }
         public Customer deletecustomer(Customer u)
         {
-            Customer us = new Customer();
+            Customer us = null;
             foreach (Customer p in db.Customers.Where(x => x.UserName == u.UserName))
             {
                 us = p;
