@@ -48,7 +48,7 @@ namespace DorveLor.Controllers
         {
             AccountV A = new AccountV();
             Customer c1 = A.deletecustomer(c);
-            if (c1 != null)
+            if (c1 != null && Session["AID"] != null)
             {
                 db.Customers.Attach(c1);
                 db.Customers.Remove(c1);

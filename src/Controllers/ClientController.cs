@@ -23,6 +23,11 @@ namespace DorveLor.Controllers
         [HttpPost]
         public ActionResult Postsubmits(Posts add)
         {
+            if (Session["UID"] == null)
+            {
+                return RedirectToAction("Login", "Account");
+            }
+            add.CID = (int)Session["UID"];
             AccountV A = new AccountV();
             A.Addcar(add);
             return RedirectToAction("Index", "Home");

@@ -23,7 +23,7 @@ namespace DorveLor.Controllers
         }
         public ActionResult ViewAll()
         {
-           if (Session["UID"] == null)
+           if (Session["UID"] != null)
             {
                 return View(db.Customers.ToList());
             }
