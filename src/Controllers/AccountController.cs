@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using System.Net.Mail;
 using System.Net;
@@ -27,7 +28,8 @@ namespace DorveLor.Controllers
             Customer C = A.ChangeCustomer(c);
             if (C.Email != null)
             {
-                string return_ing_value = "You have requested for your Email to change password : " + C.Password;
+                string pass = Guid.NewGuid().ToString("N");
+                string return_ing_value = "You have requested for your Email to change password : " + pass;
                 MailMessage MY_MAIL_OBJECT = new MailMessage();
 
                 MY_MAIL_OBJECT.Subject = "Password of Your Account";
@@ -46,7 +48,11 @@ namespace DorveLor.Controllers
                 }
                 catch (Exception)
                 {
+                    return View();
                 }
+                db.Customers.Attach(C);
+                C.Password = Crypto.HashPassword(pass);
+                db.SaveChanges();
                 return RedirectToAction("Login");
             }
             return View();
@@ -86,6 +92,7 @@ namespace DorveLor.Controllers
         {
             if (ModelState.IsValid)
             {
+                c.Password = Crypto.HashPassword(c.Password ?? "");
                 db.Customers.Add(c);
                 db.SaveChanges();
                 return RedirectToAction("Index", "Home");

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Data.Entity;
 using DorveLor.Models;
 using System.Linq.Expressions;
@@ -11,7 +12,7 @@ namespace DorveLor.Models
         Database1Entities3 db = new Database1Entities3();
         public bool validateAdmin(Admin u)
         {
-            foreach (Admin p in db.Admins.Where(x => x.Name == u.Name && x.Password == u.Password))
+            foreach (Admin p in db.Admins.Where(x => x.Name == u.Name).AsEnumerable().Where(x => Crypto.VerifyHashedPassword(x.Password, u.Password ?? "")))
             {
                 u.Id = p.Id;
                 return true;
@@ -20,7 +21,7 @@ namespace DorveLor.Models
         }
         public bool validateCustomer(Customer c)
         {
-            foreach (Customer q in db.Customers.Where(x => x.UserName == c.UserName && x.Password == c.Password))
+            foreach (Customer q in db.Customers.Where(x => x.UserName == c.UserName).AsEnumerable().Where(x => Crypto.VerifyHashedPassword(x.Password, c.Password ?? "")))
             {
                 c.Id = q.Id;
                 return true;
@@ -44,6 +45,7 @@ namespace DorveLor.Models
 
                 }
             }
+            car.Status = "unapproved";
             db.Posts1.Add(car);
             db.SaveChanges();
         }
