@@ -29,22 +29,20 @@ namespace DorveLor.Controllers
             if (C.Email != null)
             {
                 string pass = Guid.NewGuid().ToString("N");
-                string return_ing_value = "You have requested for your Email to change password : " + pass;
-                MailMessage MY_MAIL_OBJECT = new MailMessage();
+                MailMessage mail = new MailMessage();
 
-                MY_MAIL_OBJECT.Subject = "Password of Your Account";
-                MY_MAIL_OBJECT.From = new MailAddress("noreply@carsales.example");
-                MY_MAIL_OBJECT.To.Add(new MailAddress(C.Email));
-                MY_MAIL_OBJECT.Body = return_ing_value;
-                MY_MAIL_OBJECT.IsBodyHtml = true;
-                SmtpClient objsmptp = new SmtpClient("smtp.gmail.com", 587);
-                objsmptp.EnableSsl = true;
-                NetworkCredential CRED = new NetworkCredential("noreply@carsales.example", "YOUR_SMTP_PASSWORD");
-                objsmptp.Credentials = CRED;
+                mail.Subject = "Password of Your Account";
+                mail.From = new MailAddress("noreply@carsales.example");
+                mail.To.Add(new MailAddress(C.Email));
+                mail.Body = "You have requested for your Email to change password : " + pass;
+                mail.IsBodyHtml = true;
+                SmtpClient smtp = new SmtpClient("smtp.gmail.com", 587);
+                smtp.EnableSsl = true;
+                smtp.Credentials = new NetworkCredential("noreply@carsales.example", "YOUR_SMTP_PASSWORD");
 
                 try
                 {
-                    objsmptp.Send(MY_MAIL_OBJECT);
+                    smtp.Send(mail);
                 }
                 catch (Exception)
                 {
