@@ -60,7 +60,7 @@ namespace DorveLor.Controllers
         {
             AccountV A = new AccountV();
             bool admin = A.validateAdmin(u);
-            bool Customer = A.validateCustomer(c);
+            bool customer = A.validateCustomer(c);
 
             if (admin == true)
             
@@ -68,7 +68,7 @@ namespace DorveLor.Controllers
                 Session["AID"] = u.Id;
                 return RedirectToAction("AdminView", "Admin");
             }
-            if (Customer == true)
+            if (customer == true)
             {
                 Session["UID"] = c.Id;
                 return RedirectToAction("Index", "Home");
@@ -78,9 +78,9 @@ namespace DorveLor.Controllers
 
         public JsonResult CheckEmail()
         {
-            AccountV x3 = new AccountV();
+            AccountV A = new AccountV();
             string Email = Request["Email"];
-            if (x3.CheckEmail(Email))
+            if (A.CheckEmail(Email))
                 return Json(true, JsonRequestBehavior.AllowGet);
             else
                 return Json(false, JsonRequestBehavior.AllowGet);
