@@ -38,12 +38,9 @@ namespace DorveLor.Models
         }
         public void Addcar(Posts car)
         {
-            foreach (Posts id in db.Posts1.Where(x => x.Id == car.Id && x.Status == null))
+            foreach (Posts post in db.Posts1.Where(x => x.Id == car.Id && x.Status == null))
             {
-                {
-                    id.Status = "unapproved";
-
-                }
+                post.Status = "unapproved";
             }
             car.Status = "unapproved";
             db.Posts1.Add(car);
