@@ -49,7 +49,7 @@ namespace DorveLor.Models
         public Customer ChangeCustomer(Customer c)
         {
             Customer f = new Customer();
-            foreach(Customer O in db.Customers.Where(x=>x.Email==c.Email && x.Ans1==c.Ans1&& x.Ans2 == c.Ans2&& x.Ans2==c.Ans2) )
+            foreach(Customer O in db.Customers.Where(x=>x.Email==c.Email && x.Ans1==c.Ans1&& x.Ans2 == c.Ans2) )
             {
                 f = O;
             }
